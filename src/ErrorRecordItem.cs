@@ -70,9 +70,9 @@ namespace Vector.DaVinci.Workflow.ErrorHandling
                     }
                 }
 
-                // The registered text goes in with its placeholders such as {0} still unfilled,
-                // because the context is never formatted into it.
-                body.AppendFormat(@" {0}", Text.Text);
+                // The context fills the registered text's placeholders such as {0}; a null context
+                // leaves the text as it is.
+                body.AppendFormat(@" {0}", Context == null ? Text.Text : String.Format(formatter, Text.Text, Context));
 
                 if (!String.IsNullOrEmpty(Text.Advice))
                 {

@@ -27,7 +27,6 @@ namespace Vector.DaVinci.Workflow.ErrorHandling
         {
             String result = "";
 
-
             // An item with severity eNone renders as an empty string, which also covers the
             // end-of-queue marker.
             if (Severity != ErrorSeverityEnum.eNone)
@@ -37,10 +36,7 @@ namespace Vector.DaVinci.Workflow.ErrorHandling
                 switch (Severity)
                 {
                     case ErrorSeverityEnum.eFatal:
-                        // Gives the same "[FatalError] " prefix as the other cases, with the
-                        // trailing space added on its own line.
-                        prefix.Append("[FatalError]");
-                        prefix.Append(" ");
+                        prefix.Append("[FatalError] ");
                         break;
                     case ErrorSeverityEnum.eError:
                         prefix.Append("[Error] ");

@@ -8,9 +8,9 @@ namespace Vector.DaVinci.Workflow.ErrorHandling
         /// Adds the fatal item to the shared store, prints every pending item through
         /// ErrorUtil.Complain, then throws, so this method never returns normally.
         /// </summary>
-        public static void Fatal(ErrorId item, object[] context)
+        public static void Fatal(ErrorId id, object[] context)
         {
-            ErrorRecordItem theFatalError = new ErrorRecordItem(item, Framework.Common.ErrorSeverityEnum.eFatal, context);
+            ErrorRecordItem theFatalError = new ErrorRecordItem(id, Framework.Common.ErrorSeverityEnum.eFatal, context);
             ErrorRecordStore.Instance.Add(theFatalError);
 
             ErrorRecordItem aRecentError;

@@ -72,7 +72,7 @@ namespace Vector.DaVinci.Workflow.ErrorHandling
 
                 if (!String.IsNullOrEmpty(Text.Advice))
                 {
-                    // Advice is added only when it is non-empty, and every entry in the shown
+                    // Advice is added only when it is non-empty, and every entry in the
                     // registry has empty advice.
                     body.AppendFormat(formatter, "/ {0} ", Text.Advice);
                 }
